@@ -1,0 +1,76 @@
+using System;
+using System.IO;
+using System.Xml.Serialization;
+
+namespace IOTransmissionAbutment
+{
+    public class MiddleDBAccessSetting
+    {
+        private static CDBSettingData _DBSetting = new CDBSettingData { InitialCatalog = "IXNOTRO_MiddleTransForm" };
+        private static string _ConnectionString = "";
+
+        // Database
+        public static string ConnectionString
+        {
+            get
+            {
+                // Built once and cached. Later reads return the cached string without reading the
+                // file again.
+                if (_ConnectionString == "")
+                {
+                    // InitDBSetting leaves the defaults in place when the file is missing or
+                    // unreadable. The settings are then written back, so the first run creates the
+                    // file with those defaults.
+                    InitDBSetting();
+
+                    try
+                    {
+                        XmlSerializer serilizer = new XmlSerializer(typeof(CDBSettingData));
+                        string dir = AppDomain.CurrentDomain.BaseDirectory + "Plugins\\PMS\\Config";
+                        string path = dir + "\\CDBSettingMiddle.xml";
+                        DirectoryInfo di = new DirectoryInfo(dir);
+                        if (di.Exists == false)
+                        {
+                            di.Create();
+                        }
+                        using (TextWriter fs = new StreamWriter(path))
+                        {
+                            serilizer.Serialize(fs, _DBSetting);
+                        }
+                    }
+                    catch
+                    {
+
+                    }
+                }
+                return _ConnectionString;
+            }
+        }
+
+        private static void InitDBSetting()
+        {
+            XmlSerializer serilizer = new XmlSerializer(typeof(CDBSettingData));
+            try
+            {
+                string filePath = AppDomain.CurrentDomain.BaseDirectory + "Plugins\\PMS\\Config\\CDBSettingMiddle.xml";
+                using (TextReader fs = new StreamReader(filePath))
+                {
+                    // Fields absent from the XML keep the default values set in CDBSettingData.
+                    _DBSetting = (CDBSettingData)serilizer.Deserialize(fs);
+                }
+            }
+            catch (Exception)
+            {
+            }
+
+            // DataSource becomes the first segment of the connection string as given, so it must
+            // be a complete "Data Source=..." style fragment or a value the driver accepts there.
+            _ConnectionString = string.Format("{0};Initial Catalog={1};Integrated Security=false;uid={2};pwd={3}",
+                    _DBSetting.DataSource, _DBSetting.InitialCatalog, _DBSetting.uid, _DBSetting.pwd);
+        }
+
+        public MiddleDBAccessSetting()
+        {
+        }
+    }
+}
