@@ -565,7 +565,7 @@ namespace IOTransmissionAbutment
         /// <param name="ctrlCode"></param>控制码
         public virtual void DeviceCtrl(int id, int param1, int param2, int param3 = 0, int param4 = 0)
         {
-            base.DoCtrl(id, param1, param2, param3, param4);
+            this.DoCtrl(id, param1, param2, param3, param4);
         }
 
         /// <summary>

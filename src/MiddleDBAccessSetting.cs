@@ -63,9 +63,7 @@ namespace IOTransmissionAbutment
             {
             }
 
-            // DataSource becomes the first segment of the connection string as given, so it must
-            // be a complete "Data Source=..." style fragment or a value the driver accepts there.
-            _ConnectionString = string.Format("{0};Initial Catalog={1};Integrated Security=false;uid={2};pwd={3}",
+            _ConnectionString = string.Format("Data Source={0};Initial Catalog={1};Integrated Security=false;uid={2};pwd={3}",
                     _DBSetting.DataSource, _DBSetting.InitialCatalog, _DBSetting.uid, _DBSetting.pwd);
         }
 
