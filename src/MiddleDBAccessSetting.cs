@@ -19,8 +19,8 @@ namespace IOTransmissionAbutment
                 if (_ConnectionString == "")
                 {
                     // InitDBSetting leaves the defaults in place when the file is missing or
-                    // unreadable. The settings are then written back, so the first run creates the
-                    // file with those defaults.
+                    // unreadable. Only a missing file is then written, so the first run creates it
+                    // with those defaults and an unreadable file is kept as it is.
                     InitDBSetting();
 
                     try
@@ -33,9 +33,12 @@ namespace IOTransmissionAbutment
                         {
                             di.Create();
                         }
-                        using (TextWriter fs = new StreamWriter(path))
+                        if (!File.Exists(path))
                         {
-                            serilizer.Serialize(fs, _DBSetting);
+                            using (TextWriter fs = new StreamWriter(path))
+                            {
+                                serilizer.Serialize(fs, _DBSetting);
+                            }
                         }
                     }
                     catch

@@ -103,6 +103,7 @@ namespace IOTransmissionAbutment
                 frmBeforeDebug frm = new frmBeforeDebug();
                 frm.ResultOutPutHandler += ResultOutPutHandler;
                 frm.ShowDialog();
+                frm.Dispose();
                 System.Threading.Thread.Sleep(100);
             }
             // canshow is set through ResultOutPutHandler while the modal dialog is open. If the
@@ -128,6 +129,7 @@ namespace IOTransmissionAbutment
             GeneralSetting f = new GeneralSetting();
             f.StartPosition = FormStartPosition.CenterScreen;
             f.ShowDialog();
+            f.Dispose();
         }
 
         /// <summary>
