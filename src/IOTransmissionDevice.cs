@@ -636,27 +636,27 @@ namespace IOTransmissionAbutment
         /// </summary>
         protected void IO_SetX(byte[] newArray)
         {
-            BitArray bit1 = new BitArray(newArray);
+            BitArray bits = new BitArray(newArray);
 
             // X9-X16 come from the third byte, bits 0-7. The array must have at least 4 bytes or
             // indexing beyond its length throws.
-            X16 = bit1[23];
-            X15 = bit1[22];
-            X14 = bit1[21];
-            X13 = bit1[20];
-            X12 = bit1[19];
-            X11 = bit1[18];
-            X10 = bit1[17];
-            X9 = bit1[16];
+            X16 = bits[23];
+            X15 = bits[22];
+            X14 = bits[21];
+            X13 = bits[20];
+            X12 = bits[19];
+            X11 = bits[18];
+            X10 = bits[17];
+            X9 = bits[16];
 
-            X8 = bit1[31];
-            X7 = bit1[30];
-            X6 = bit1[29];
-            X5 = bit1[28];
-            X4 = bit1[27];
-            X3 = bit1[26];
-            X2 = bit1[25];
-            X1 = bit1[24];
+            X8 = bits[31];
+            X7 = bits[30];
+            X6 = bits[29];
+            X5 = bits[28];
+            X4 = bits[27];
+            X3 = bits[26];
+            X2 = bits[25];
+            X1 = bits[24];
         }
 
         /// <summary>
@@ -665,25 +665,25 @@ namespace IOTransmissionAbutment
         /// </summary>
         protected void IO_SetY(byte[] newArray)
         {
-            BitArray bit2 = new BitArray(newArray);
+            BitArray bits = new BitArray(newArray);
 
-            Y16 = bit2[7];
-            Y15 = bit2[6];
-            Y14 = bit2[5];
-            Y13 = bit2[4];
-            Y12 = bit2[3];
-            Y11 = bit2[2];
-            Y10 = bit2[1];
-            Y9 = bit2[0];
+            Y16 = bits[7];
+            Y15 = bits[6];
+            Y14 = bits[5];
+            Y13 = bits[4];
+            Y12 = bits[3];
+            Y11 = bits[2];
+            Y10 = bits[1];
+            Y9 = bits[0];
 
-            Y8 = bit2[15];
-            Y7 = bit2[14];
-            Y6 = bit2[13];
-            Y5 = bit2[12];
-            Y4 = bit2[11];
-            Y3 = bit2[10];
-            Y2 = bit2[9];
-            Y1 = bit2[8];
+            Y8 = bits[15];
+            Y7 = bits[14];
+            Y6 = bits[13];
+            Y5 = bits[12];
+            Y4 = bits[11];
+            Y3 = bits[10];
+            Y2 = bits[9];
+            Y1 = bits[8];
         }
 
         /// <summary>
@@ -691,25 +691,25 @@ namespace IOTransmissionAbutment
         /// </summary>
         protected void IO_SetRY(byte[] newArray)
         {
-            BitArray bit3 = new BitArray(newArray);
+            BitArray bits = new BitArray(newArray);
 
-            RY16 = bit3[7];
-            RY15 = bit3[6];
-            RY14 = bit3[5];
-            RY13 = bit3[4];
-            RY12 = bit3[3];
-            RY11 = bit3[2];
-            RY10 = bit3[1];
-            RY9 = bit3[0];
+            RY16 = bits[7];
+            RY15 = bits[6];
+            RY14 = bits[5];
+            RY13 = bits[4];
+            RY12 = bits[3];
+            RY11 = bits[2];
+            RY10 = bits[1];
+            RY9 = bits[0];
 
-            RY8 = bit3[15];
-            RY7 = bit3[14];
-            RY6 = bit3[13];
-            RY5 = bit3[12];
-            RY4 = bit3[11];
-            RY3 = bit3[10];
-            RY2 = bit3[9];
-            RY1 = bit3[8];
+            RY8 = bits[15];
+            RY7 = bits[14];
+            RY6 = bits[13];
+            RY5 = bits[12];
+            RY4 = bits[11];
+            RY3 = bits[10];
+            RY2 = bits[9];
+            RY1 = bits[8];
         }
 
         /// <summary>
@@ -719,7 +719,7 @@ namespace IOTransmissionAbutment
         /// </summary>
         private byte[] GetBytesByXY()
         {
-            byte[] receiveBytesAll = new byte[4];
+            byte[] bytes = new byte[4];
             BitArray bits = new BitArray(32);
             bits[7] = Y16;
             bits[6] = Y15;
@@ -756,8 +756,8 @@ namespace IOTransmissionAbutment
 
             // A 32-bit BitArray fills exactly the 4-byte buffer. The IO flags themselves are never
             // persisted.
-            bits.CopyTo(receiveBytesAll, 0);
-            return receiveBytesAll;
+            bits.CopyTo(bytes, 0);
+            return bytes;
         }
     }
 }
