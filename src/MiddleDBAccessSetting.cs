@@ -25,7 +25,7 @@ namespace IOTransmissionAbutment
 
                     try
                     {
-                        XmlSerializer serilizer = new XmlSerializer(typeof(CDBSettingData));
+                        XmlSerializer serializer = new XmlSerializer(typeof(CDBSettingData));
                         string dir = AppDomain.CurrentDomain.BaseDirectory + "Plugins\\PMS\\Config";
                         string path = dir + "\\CDBSettingMiddle.xml";
                         DirectoryInfo di = new DirectoryInfo(dir);
@@ -37,7 +37,7 @@ namespace IOTransmissionAbutment
                         {
                             using (TextWriter fs = new StreamWriter(path))
                             {
-                                serilizer.Serialize(fs, _DBSetting);
+                                serializer.Serialize(fs, _DBSetting);
                             }
                         }
                     }
@@ -52,14 +52,14 @@ namespace IOTransmissionAbutment
 
         private static void InitDBSetting()
         {
-            XmlSerializer serilizer = new XmlSerializer(typeof(CDBSettingData));
+            XmlSerializer serializer = new XmlSerializer(typeof(CDBSettingData));
             try
             {
                 string filePath = AppDomain.CurrentDomain.BaseDirectory + "Plugins\\PMS\\Config\\CDBSettingMiddle.xml";
                 using (TextReader fs = new StreamReader(filePath))
                 {
                     // Fields absent from the XML keep the default values set in CDBSettingData.
-                    _DBSetting = (CDBSettingData)serilizer.Deserialize(fs);
+                    _DBSetting = (CDBSettingData)serializer.Deserialize(fs);
                 }
             }
             catch (Exception)
